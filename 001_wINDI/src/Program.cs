@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace wINDI
+{
+    class Program
+    {
+        private static ASCOM.Utilities.Interfaces.IProfile PROFILE = new ASCOM.Utilities.Profile();
+        static void Main(string[] args)
+        {
+            List<string> uniqueField = new List<string>();
+            // Collects the ProgID key of each driver registered under the "FilterWheel" device
+            // type; an empty registry gives an empty list.
+            foreach (ASCOM.Utilities.KeyValuePair t in PROFILE.RegisteredDevices("FilterWheel"))
+            {
+                uniqueField.Add(t.Key);
+            }
+
+            // Console.Out and Console.In carry the protocol, so nothing else here should write to
+            // standard output.
+            Channel indiServer = new Channel(uniqueField, Console.Out, Console.In);
+
+        }
+    }
+}
