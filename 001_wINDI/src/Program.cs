@@ -8,17 +8,17 @@ namespace wINDI
         private static ASCOM.Utilities.Interfaces.IProfile PROFILE = new ASCOM.Utilities.Profile();
         static void Main(string[] args)
         {
-            List<string> uniqueField = new List<string>();
+            List<string> filterWheels = new List<string>();
             // Collects the ProgID key of each driver registered under the "FilterWheel" device
             // type; an empty registry gives an empty list.
             foreach (ASCOM.Utilities.KeyValuePair t in PROFILE.RegisteredDevices("FilterWheel"))
             {
-                uniqueField.Add(t.Key);
+                filterWheels.Add(t.Key);
             }
 
             // Console.Out and Console.In carry the protocol, so nothing else here should write to
             // standard output.
-            Channel indiServer = new Channel(uniqueField, Console.Out, Console.In);
+            Channel indiServer = new Channel(filterWheels, Console.Out, Console.In);
 
         }
     }
