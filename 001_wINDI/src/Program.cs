@@ -18,7 +18,7 @@ namespace wINDI
 
             // Console.Out and Console.In carry the protocol, so nothing else here should write to
             // standard output.
-            Channel indiServer = new Channel(filterWheels, Console.Out, Console.In);
+            new Channel(filterWheels, Console.Out, Console.In);
 
         }
     }

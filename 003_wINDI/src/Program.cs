@@ -17,7 +17,7 @@ namespace wINDI
             }
             // Console.Out is passed before Console.In, so the channel writes replies to standard
             // output and reads requests from standard input.
-            Channel C = new Channel(names, Console.Out, Console.In);
+            new Channel(names, Console.Out, Console.In);
         }
     }
 }

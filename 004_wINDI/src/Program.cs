@@ -26,7 +26,7 @@ namespace wINDI
 
             // The channel gets the stream writer and reader, not the console, so pipe streams
             // could be swapped in.
-            Channel c = new Channel(cameras, Console.Out, Console.In); // pipe reader and writer for portability, stdin/stdout for usage
+            new Channel(cameras, Console.Out, Console.In); // pipe reader and writer for portability, stdin/stdout for usage
 
         }
 
